@@ -96,10 +96,10 @@ public class OdPrcExportContext : OdRxObject {
   }
 
   /// <exclude/>
-  public DrawingColorNode2OdPrcObjectId colorCache() {
+  public SWIGTYPE_p_std__mapT_DrawingColorNode_OdPrcObjectId_std__lessT_DrawingColorNode_t_t colorCache() {
     // The returned map wrapper does not own its native map, so disposing it never deletes the
     // context's colour cache.
-    DrawingColorNode2OdPrcObjectId ret = new DrawingColorNode2OdPrcObjectId(PRC_GlobalsPINVOKE.OdPrcExportContext_colorCache__SWIG_0(swigCPtr), false);
+    SWIGTYPE_p_std__mapT_DrawingColorNode_OdPrcObjectId_std__lessT_DrawingColorNode_t_t ret = new SWIGTYPE_p_std__mapT_DrawingColorNode_OdPrcObjectId_std__lessT_DrawingColorNode_t_t(PRC_GlobalsPINVOKE.OdPrcExportContext_colorCache__SWIG_0(swigCPtr), false);
     if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -115,14 +115,14 @@ public class OdPrcExportContext : OdRxObject {
   public OdPrcFile getFile() {
     // The file wrapper is created without ownership, so disposing it never deletes the native
     // file.
-    return new OdPrcFile(PRC_GlobalsPINVOKE.OdPrcExportContext_getFile__SWIG_0(swigCPtr).Handle, false);
+    return new OdPrcFile(PRC_GlobalsPINVOKE.OdPrcExportContext_getFile__SWIG_0(swigCPtr), false);
   } 
 
   /// <exclude/>
-  public DrawingMaterialNode2OdPrcObjectId materialCache() {
+  public SWIGTYPE_p_std__mapT_DrawingMaterialNode_OdPrcObjectId_std__lessT_DrawingMaterialNode_t_t materialCache() {
     // The returned map wrapper does not own its native map, so disposing it never deletes the
     // context's material cache.
-    DrawingMaterialNode2OdPrcObjectId ret = new DrawingMaterialNode2OdPrcObjectId(PRC_GlobalsPINVOKE.OdPrcExportContext_materialCache__SWIG_0(swigCPtr), false);
+    SWIGTYPE_p_std__mapT_DrawingMaterialNode_OdPrcObjectId_std__lessT_DrawingMaterialNode_t_t ret = new SWIGTYPE_p_std__mapT_DrawingMaterialNode_OdPrcObjectId_std__lessT_DrawingMaterialNode_t_t(PRC_GlobalsPINVOKE.OdPrcExportContext_materialCache__SWIG_0(swigCPtr), false);
     if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -171,15 +171,15 @@ protected static string getRealClassName(IntPtr ptr) {
   }
 
   /// <exclude/>
-  public void setcolorCache(DrawingColorNode2OdPrcObjectId value) {
+  public void setcolorCache(SWIGTYPE_p_std__mapT_DrawingColorNode_OdPrcObjectId_std__lessT_DrawingColorNode_t_t value) {
     // A null cache is passed as a zero handle.
-    PRC_GlobalsPINVOKE.OdPrcExportContext_setcolorCache(swigCPtr, DrawingColorNode2OdPrcObjectId.getCPtr(value));
+    PRC_GlobalsPINVOKE.OdPrcExportContext_setcolorCache(swigCPtr, SWIGTYPE_p_std__mapT_DrawingColorNode_OdPrcObjectId_std__lessT_DrawingColorNode_t_t.getCPtr(value));
     if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
   } 
 
   /// <exclude/>
-  public void setmaterialCache(DrawingMaterialNode2OdPrcObjectId value) {
-    PRC_GlobalsPINVOKE.OdPrcExportContext_setmaterialCache(swigCPtr, DrawingMaterialNode2OdPrcObjectId.getCPtr(value));
+  public void setmaterialCache(SWIGTYPE_p_std__mapT_DrawingMaterialNode_OdPrcObjectId_std__lessT_DrawingMaterialNode_t_t value) {
+    PRC_GlobalsPINVOKE.OdPrcExportContext_setmaterialCache(swigCPtr, SWIGTYPE_p_std__mapT_DrawingMaterialNode_OdPrcObjectId_std__lessT_DrawingMaterialNode_t_t.getCPtr(value));
     if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
   }
 }

@@ -1,0 +1,6 @@
+namespace Teigha.PRC {
+
+public enum ConversionMode {
+}
+
+}

@@ -1,0 +1,44 @@
+namespace Teigha.PRC {
+
+using System;
+using System.Runtime.InteropServices;
+using Teigha.Core;
+
+public class OdPrcSurface : OdRxObject {
+  private HandleRef swigCPtr;
+
+  [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+  public OdPrcSurface(IntPtr cPtr, bool cMemoryOwn) : base(PRC_GlobalsPINVOKE.OdPrcSurface_SWIGUpcast(cPtr), cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+  public static HandleRef getCPtr(OdPrcSurface obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  protected override void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          PRC_GlobalsPINVOKE.delete_OdPrcSurface(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      base.Dispose(disposing);
+    }
+  }
+
+  public virtual void prcOut(OdPrcCompressedFiler pStream) {
+    PRC_GlobalsPINVOKE.OdPrcSurface_prcOut(swigCPtr, OdPrcCompressedFiler.getCPtr(pStream));
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public virtual void prcIn(OdPrcCompressedFiler pStream) {
+    PRC_GlobalsPINVOKE.OdPrcSurface_prcIn(swigCPtr, OdPrcCompressedFiler.getCPtr(pStream));
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+  }
+}
+
+}

@@ -1,0 +1,25 @@
+// Stand-in for the native PRC library: the PDF export selection contexts, the entity dumper and
+// the GS model helper.
+#include "prc.h"
+
+RX_CLASS(OdPrcContextForPdfExport, OdRxObject, void)
+RX_CLASS(OdPrcContextForPdfExport_Default, OdPrcContextForPdfExport, RxObject)
+RX_EXPORTS(OdPrcContextForPdfExport_Default)
+RX_CLASS(OdPrcContextForPdfExport_OnlySolidsMultiView, OdPrcContextForPdfExport, RxObject)
+RX_EXPORTS(OdPrcContextForPdfExport_OnlySolidsMultiView)
+RX_CLASS(OdPrcContextForPdfExport_OnlySolidsSingleView, OdPrcContextForPdfExport, RxObject)
+RX_EXPORTS(OdPrcContextForPdfExport_OnlySolidsSingleView)
+RX_CLASS(OdPrcContextForPdfExport_AllInSingleView_Base, OdPrcContextForPdfExport, RxObject)
+RX_EXPORTS(OdPrcContextForPdfExport_AllInSingleView_Base)
+RX_CLASS(OdPrcContextForPdfExport_AllInSingleView, OdPrcContextForPdfExport_AllInSingleView_Base, RxObject)
+RX_EXPORTS(OdPrcContextForPdfExport_AllInSingleView)
+RX_CLASS(OdPrcContextForPdfExport_AllInSingleView_DGN, OdPrcContextForPdfExport_AllInSingleView_Base, RxObject)
+RX_EXPORTS(OdPrcContextForPdfExport_AllInSingleView_DGN)
+RX_CLASS(OdPrcEntity_Dumper, OdRxObject, RxObject)
+RX_EXPORTS(OdPrcEntity_Dumper)
+RX_CLASS(OdPrcListener, OdRxObject, RxObject)
+RX_EXPORTS(OdPrcListener)
+RX_CLASS(OdGsPrcLayoutHelper, OdRxObject, RxObject)
+RX_EXPORTS(OdGsPrcLayoutHelper)
+RX_CLASS(OdGsPrcModelHelper, OdGsPrcLayoutHelper, RxObject)
+RX_EXPORTS(OdGsPrcModelHelper)
