@@ -519,6 +519,16 @@ class PRC_GlobalsPINVOKE {
   [DllImport(Lib)] public static extern void delete_PrcMaterialAndColorHelper(HandleRef jarg1);
   [DllImport(Lib)] public static extern IntPtr new_PrcMaterialAndColorHelper__SWIG_0(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
   [DllImport(Lib)] public static extern IntPtr new_PrcMaterialAndColorHelper__SWIG_1(HandleRef jarg1, HandleRef jarg2);
+
+  // [geometry]
+
+  // [markup]
+
+  // [export]
+
+  // [selection]
+
+  // [modules]
 }
 
 }

@@ -33,5 +33,15 @@ namespace Teigha.Core {
     [DllImport(Lib)] [return: MarshalAs(UnmanagedType.I1)] public static extern bool OdGiDrawable_isSolid(HandleRef self);
     [DllImport(Lib)] public static extern void OdRxDictionary_putAt(HandleRef self, string key, HandleRef obj);
     [DllImport(Lib)] public static extern IntPtr OdRxDictionary_getAt(HandleRef self, string key);
+
+    // [geometry]
+
+    // [markup]
+
+    // [export]
+
+    // [selection]
+
+    // [modules]
   }
 }

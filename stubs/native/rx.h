@@ -41,6 +41,8 @@ struct RxObject {
   // Writes and reads the object's values; the defaults write and read nothing.
   virtual void prcOut(Filer&) {}
   virtual void prcIn(Filer&) {}
+  // The objects it holds, in order (what the entity dumper lists); none by default.
+  virtual void subElements(std::vector<RxObject*>&) const {}
 };
 
 struct RxClass : RxObject {
