@@ -95,3 +95,10 @@ void BaseWithGraphics::prcIn(Filer& f) {
   graphics.behaviour = (uint16_t)f.getU();
   f.getU();
 }
+
+// The style id is the entity's own (its graphics block's); setting it copies the id in.
+EXPORT H OdPrcBaseWithGraphics_styleId__SWIG_0(H p) { return &as<BaseWithGraphics>(p)->graphics.styleId; }
+EXPORT void OdPrcBaseWithGraphics_setstyleId(H p, H id) {
+  if (!id) { raise(kErrArgumentNull, "value"); return; }
+  as<BaseWithGraphics>(p)->graphics.styleId = *static_cast<ObjectId*>(id);
+}

@@ -42,6 +42,7 @@ struct FileStructure : RxObject {
   std::vector<RxObject*> objects;
   ObjectId add(RxObject* o) { objects.push_back(addRef(o)); return ObjectId(o); }
   ~FileStructure() { for (RxObject* o : objects) release(o); }
+  void subElements(std::vector<RxObject*>& out) const override { out.insert(out.end(), objects.begin(), objects.end()); }
 };
 
 // prcType, prcOut and prcIn of a PRC class: prcOut writes the type and the values to the filer,
