@@ -115,18 +115,16 @@ public class FoundationTests {
       Assert.Equal("OdPrcExportContext", OdPrcExportContext.desc().name());
       Assert.Equal("OdPrcExportContext", ctx.isA().name());
       Assert.Same(ctx.GetType(), typeof(OdPrcExportContext));
-      Assert.NotNull(ctx.queryX(OdRxObject_desc(ctx)));
+      Assert.NotNull(ctx.queryX(OdPrcExportContext.desc()));
       using (OdPrcExportContext same = OdPrcExportContext.cast(ctx))
         Assert.Equal(OdPrcExportContext.getCPtr(ctx).Handle, OdPrcExportContext.getCPtr(same).Handle);
       using (OdGiDrawable other = OdGiDrawable.createObject()) {
         Assert.Null(OdPrcExportContext.cast(other));
         Assert.Null(other.queryX(OdPrcExportContext.desc()));
       }
+      ctx.Dispose();
+      Assert.Equal(IntPtr.Zero, OdPrcExportContext.getCPtr(ctx).Handle);
     }
-  }
-
-  static OdRxClass OdRxObject_desc(OdRxObject obj) {
-    return obj.isA();
   }
 
   [Fact]
