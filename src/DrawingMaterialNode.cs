@@ -39,6 +39,27 @@ public class DrawingMaterialNode : IDisposable {
       }
     }
   }
+
+  /// <summary>
+  /// The id of the material that a line style made for this node carries. The getter points into
+  /// the node's own storage (non-owning); the setter copies the id in.
+  /// </summary>
+  public OdPrcObjectId materialId {
+    set {
+      PRC_GlobalsPINVOKE.DrawingMaterialNode_materialId_set(swigCPtr, OdPrcObjectId.getCPtr(value));
+      if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+    }
+    get {
+      IntPtr cPtr = PRC_GlobalsPINVOKE.DrawingMaterialNode_materialId_get(swigCPtr);
+      OdPrcObjectId ret = (cPtr == IntPtr.Zero) ? null : new OdPrcObjectId(cPtr, false);
+      if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
+
+  public DrawingMaterialNode() : this(PRC_GlobalsPINVOKE.new_DrawingMaterialNode(), true) {
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+  }
 }
 
 }

@@ -29,6 +29,33 @@ public class OdPrcFile : OdRxObject {
       base.Dispose(disposing);
     }
   }
+
+  /// <summary>
+  /// How many drawables have been exported into the file (the stand-in's record of drawableToPRC).
+  /// </summary>
+  public uint drawablesCount() {
+    uint ret = PRC_GlobalsPINVOKE.OdPrcFile_drawablesCount(swigCPtr);
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  /// <summary>
+  /// The drawable exported at the index, in export order; a bad index throws
+  /// ArgumentOutOfRangeException. Same ownership split as createObject.
+  /// </summary>
+  public OdGiDrawable drawableAt(uint index) {
+    MemoryTransaction mtr = MemoryManager.GetMemoryManager().GetCurrentTransaction();
+    IntPtr cPtr = PRC_GlobalsPINVOKE.OdPrcFile_drawableAt(swigCPtr, index);
+    OdGiDrawable ret = null;
+    if (mtr != null) {
+      mtr.AddObject((OdGiDrawable)Helpers.odrxCreateObjectInternalUniversal(typeof(OdGiDrawable), cPtr, true));
+      ret = (OdGiDrawable)Helpers.odrxCreateObjectInternalUniversal(typeof(OdGiDrawable), cPtr, false);
+    } else {
+      ret = (OdGiDrawable)Helpers.odrxCreateObjectInternalUniversal(typeof(OdGiDrawable), cPtr, true);
+    }
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
 }
 
 }

@@ -525,6 +525,11 @@ class PRC_GlobalsPINVOKE {
   // [markup]
 
   // [export]
+  [DllImport(Lib)] public static extern IntPtr new_DrawingMaterialNode();
+  [DllImport(Lib)] public static extern void DrawingMaterialNode_materialId_set(HandleRef jarg1, HandleRef jarg2);
+  [DllImport(Lib)] public static extern IntPtr DrawingMaterialNode_materialId_get(HandleRef jarg1);
+  [DllImport(Lib)] public static extern uint OdPrcFile_drawablesCount(HandleRef jarg1);
+  [DllImport(Lib)] public static extern IntPtr OdPrcFile_drawableAt(HandleRef jarg1, uint jarg2);
 
   // [selection]
 

@@ -39,6 +39,10 @@ namespace Teigha.Core {
     // [markup]
 
     // [export]
+    [DllImport(Lib)] public static extern IntPtr new_PDF2PRCExportParams();
+    [DllImport(Lib)] public static extern void delete_PDF2PRCExportParams(HandleRef self);
+    [DllImport(Lib)] public static extern IntPtr new_OdDbStub();
+    [DllImport(Lib)] public static extern void delete_OdDbStub(HandleRef self);
 
     // [selection]
 

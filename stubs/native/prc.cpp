@@ -56,7 +56,6 @@ FIELD(ConversionParams, ConversionParams, bExtentsMode, bool)
 VALUE_FIELD(ConversionParams, ConversionParams, extents, Extents)
 
 // ---- drawing colour node ----
-struct DrawingColorNode { Color drawingColor; Transparency transparency; };
 VALUE_EXPORTS(DrawingColorNode, DrawingColorNode)
 VALUE_FIELD(DrawingColorNode, DrawingColorNode, drawingColor, Color)
 VALUE_FIELD(DrawingColorNode, DrawingColorNode, transparency, Transparency)

@@ -15,6 +15,9 @@ struct ObjectId {
 
 struct Name { std::string text; };
 
+// A drawing colour with its transparency (the key of an export context's colour cache).
+struct DrawingColorNode { Color drawingColor; Transparency transparency; };
+
 // The graphics block of an entity: layer, behaviour bits and line style.
 struct Graphics {
   uint32_t layerIndex = 0;
