@@ -43,5 +43,10 @@ namespace Teigha.Core {
     // [selection]
 
     // [modules]
+    [DllImport(Lib)] public static extern IntPtr OdRxModule_loadModule(string moduleName);
+    [DllImport(Lib)] public static extern IntPtr OdStreamBuf_createObject();
+    [DllImport(Lib)] public static extern ulong OdStreamBuf_length(HandleRef self);
+    [DllImport(Lib)] [return: MarshalAs(UnmanagedType.I1)] public static extern bool OdStreamBuf_getBytes(HandleRef self, byte[] buffer, uint nLen);
+    [DllImport(Lib)] public static extern IntPtr new_OdRxVariantValue(string value);
   }
 }
