@@ -29,6 +29,26 @@ public class OdPrcListener : OdRxObject {
       base.Dispose(disposing);
     }
   }
+
+  public static OdPrcListener createObject() {
+    MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
+    IntPtr cPtr = PRC_GlobalsPINVOKE.OdPrcListener_createObject();
+    OdPrcListener ret = null;
+    if(mt != null) {
+      mt.AddObject((OdPrcListener)Helpers.odrxCreateObjectInternalUniversal(typeof(OdPrcListener), cPtr, true));
+      ret = (OdPrcListener)Helpers.odrxCreateObjectInternalUniversal(typeof(OdPrcListener), cPtr, false);
+    } else
+      ret = (OdPrcListener)Helpers.odrxCreateObjectInternalUniversal(typeof(OdPrcListener), cPtr, true);
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  // Every line the listener has received, each ended by a newline.
+  public string received() {
+    string ret = PRC_GlobalsPINVOKE.OdPrcListener_received(swigCPtr);
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
 }
 
 }

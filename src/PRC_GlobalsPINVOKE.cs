@@ -527,6 +527,8 @@ class PRC_GlobalsPINVOKE {
   // [export]
 
   // [selection]
+  [DllImport(Lib)] public static extern IntPtr OdPrcListener_createObject();
+  [DllImport(Lib)] public static extern string OdPrcListener_received(HandleRef jarg1);
 
   // [modules]
 }

@@ -41,6 +41,10 @@ namespace Teigha.Core {
     // [export]
 
     // [selection]
+    [DllImport(Lib)] public static extern IntPtr new_OdGsClientViewInfo(uint viewportIndex);
+    [DllImport(Lib)] public static extern void delete_OdGsClientViewInfo(HandleRef self);
+    [DllImport(Lib)] public static extern int OdRxObjectPtrArray_count(HandleRef self);
+    [DllImport(Lib)] public static extern IntPtr OdRxObjectPtrArray_item(HandleRef self, int index);
 
     // [modules]
   }
