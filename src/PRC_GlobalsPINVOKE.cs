@@ -532,6 +532,8 @@ class PRC_GlobalsPINVOKE {
   [DllImport(Lib)] public static extern IntPtr OdPrcFile_drawableAt(HandleRef jarg1, uint jarg2);
 
   // [selection]
+  [DllImport(Lib)] public static extern IntPtr OdPrcListener_createObject();
+  [DllImport(Lib)] public static extern string OdPrcListener_received(HandleRef jarg1);
 
   // [modules]
 }

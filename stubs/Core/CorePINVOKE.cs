@@ -45,6 +45,10 @@ namespace Teigha.Core {
     [DllImport(Lib)] public static extern void delete_OdDbStub(HandleRef self);
 
     // [selection]
+    [DllImport(Lib)] public static extern IntPtr new_OdGsClientViewInfo(uint viewportIndex);
+    [DllImport(Lib)] public static extern void delete_OdGsClientViewInfo(HandleRef self);
+    [DllImport(Lib)] public static extern int OdRxObjectPtrArray_count(HandleRef self);
+    [DllImport(Lib)] public static extern IntPtr OdRxObjectPtrArray_item(HandleRef self, int index);
 
     // [modules]
     [DllImport(Lib)] public static extern IntPtr OdRxModule_loadModule(string moduleName);
