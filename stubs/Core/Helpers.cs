@@ -39,8 +39,9 @@ namespace Teigha.Core {
   public class MemoryTransaction {
     readonly List<IDisposable> objects = new List<IDisposable>();
 
+    // A null result (a failed cast, say) has nothing to dispose.
     public void AddObject(IDisposable obj) {
-      objects.Add(obj);
+      if (obj != null) objects.Add(obj);
     }
 
     internal void Dispose() {
