@@ -136,6 +136,7 @@ public class FoundationTests {
       ctx = OdPrcExportContext.createObject();
       Assert.Same(t, mm.GetCurrentTransaction());
       Assert.Equal("OdPrcExportContext", ctx.isA().name());
+      Assert.Null(OdPrcExportContext.cast(OdGiDrawable.createObject()));
     } finally {
       mm.StopTransaction(t);
     }
