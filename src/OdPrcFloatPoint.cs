@@ -39,6 +39,46 @@ public class OdPrcFloatPoint : IDisposable {
       }
     }
   }
+
+  public OdPrcFloatPoint() : this(PRC_GlobalsPINVOKE.new_OdPrcFloatPoint(), true) {
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public float x {
+    set {
+      PRC_GlobalsPINVOKE.OdPrcFloatPoint_x_set(swigCPtr, value);
+      if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+    }
+    get {
+      float ret = PRC_GlobalsPINVOKE.OdPrcFloatPoint_x_get(swigCPtr);
+      if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
+
+  public float y {
+    set {
+      PRC_GlobalsPINVOKE.OdPrcFloatPoint_y_set(swigCPtr, value);
+      if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+    }
+    get {
+      float ret = PRC_GlobalsPINVOKE.OdPrcFloatPoint_y_get(swigCPtr);
+      if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
+
+  public float z {
+    set {
+      PRC_GlobalsPINVOKE.OdPrcFloatPoint_z_set(swigCPtr, value);
+      if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+    }
+    get {
+      float ret = PRC_GlobalsPINVOKE.OdPrcFloatPoint_z_get(swigCPtr);
+      if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
 }
 
 }

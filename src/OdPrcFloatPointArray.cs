@@ -39,6 +39,36 @@ public class OdPrcFloatPointArray : IDisposable {
       }
     }
   }
+
+  public OdPrcFloatPointArray() : this(PRC_GlobalsPINVOKE.new_OdPrcFloatPointArray(), true) {
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  /// <summary>A copy of x is added at the end.</summary>
+  public void Add(OdPrcFloatPoint x) {
+    PRC_GlobalsPINVOKE.OdPrcFloatPointArray_Add(swigCPtr, OdPrcFloatPoint.getCPtr(x));
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public int Count {
+    get {
+      int ret = (int)PRC_GlobalsPINVOKE.OdPrcFloatPointArray_size(swigCPtr);
+      if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
+
+  /// <summary>
+  /// The point in the array's own storage, wrapped without ownership; the points after it follow it
+  /// there. Adding to the array may move them.
+  /// </summary>
+  public OdPrcFloatPoint this[int index] {
+    get {
+      OdPrcFloatPoint ret = new OdPrcFloatPoint(PRC_GlobalsPINVOKE.OdPrcFloatPointArray_getitem(swigCPtr, index), false);
+      if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
 }
 
 }

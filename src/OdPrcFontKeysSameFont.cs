@@ -39,6 +39,21 @@ public class OdPrcFontKeysSameFont : IDisposable {
       }
     }
   }
+
+  public OdPrcFontKeysSameFont() : this(PRC_GlobalsPINVOKE.new_OdPrcFontKeysSameFont(), true) {
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public void setFontName(string fontName) {
+    PRC_GlobalsPINVOKE.OdPrcFontKeysSameFont_setFontName(swigCPtr, fontName);
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public string fontName() {
+    string ret = PRC_GlobalsPINVOKE.OdPrcFontKeysSameFont_fontName(swigCPtr);
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
 }
 
 }

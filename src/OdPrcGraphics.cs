@@ -39,6 +39,21 @@ public class OdPrcGraphics : IDisposable {
       }
     }
   }
+
+  public OdPrcGraphics() : this(PRC_GlobalsPINVOKE.new_OdPrcGraphics(), true) {
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public void setLayerIndex(uint layer_index) {
+    PRC_GlobalsPINVOKE.OdPrcGraphics_setLayerIndex(swigCPtr, layer_index);
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public uint layerIndex() {
+    uint ret = PRC_GlobalsPINVOKE.OdPrcGraphics_layerIndex(swigCPtr);
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
 }
 
 }

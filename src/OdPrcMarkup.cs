@@ -115,7 +115,7 @@ public class OdPrcMarkup : OdPrcBaseWithGraphics {
      PRC_MarkupSubType::Welding_EnumMax 
    */
     kWelding_EnumMax = 3,
-    kOther_Symbol_User = 4,
+    kOther_Symbol_User = 1,
     kOther_Symbol_Utility = 2,
     kOther_Symbol_Custom = 3,
     kOther_GeometricReference = 4,

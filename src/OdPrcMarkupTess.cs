@@ -29,6 +29,20 @@ public class OdPrcMarkupTess : OdPrcBaseTessData {
       base.Dispose(disposing);
     }
   }
+
+  public static OdPrcMarkupTess createObject() {
+    MemoryTransaction mtr = MemoryManager.GetMemoryManager().GetCurrentTransaction();
+    IntPtr ret = PRC_GlobalsPINVOKE.OdPrcMarkupTess_createObject();
+    OdPrcMarkupTess result = null;
+    if (mtr != null) {
+      mtr.AddObject((OdPrcMarkupTess)Helpers.odrxCreateObjectInternalUniversal(typeof(OdPrcMarkupTess), ret, true));
+      result = (OdPrcMarkupTess)Helpers.odrxCreateObjectInternalUniversal(typeof(OdPrcMarkupTess), ret, false);
+    } else {
+      result = (OdPrcMarkupTess)Helpers.odrxCreateObjectInternalUniversal(typeof(OdPrcMarkupTess), ret, true);
+    }
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+    return result;
+  }
 }
 
 }

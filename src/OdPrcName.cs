@@ -39,6 +39,17 @@ public class OdPrcName : IDisposable {
       }
     }
   }
+
+  public void setName(string name) {
+    PRC_GlobalsPINVOKE.OdPrcName_setName(swigCPtr, name);
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public string name() {
+    string ret = PRC_GlobalsPINVOKE.OdPrcName_name(swigCPtr);
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
 }
 
 }

@@ -56,6 +56,12 @@ public class OdPrcObjectId : IDisposable {
   public override int GetHashCode() {
     return 0;
   }
+
+  /// <summary>Makes this id refer to what id refers to.</summary>
+  public void assign(OdPrcObjectId id) {
+    PRC_GlobalsPINVOKE.OdPrcObjectId_assign(swigCPtr, getCPtr(id));
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+  }
 }
 
 }

@@ -39,6 +39,29 @@ public class OdPrcObjectIdArray : IDisposable {
       }
     }
   }
+
+  /// <summary>A copy of x is added at the end.</summary>
+  public void Add(OdPrcObjectId x) {
+    PRC_GlobalsPINVOKE.OdPrcObjectIdArray_Add(swigCPtr, OdPrcObjectId.getCPtr(x));
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public int Count {
+    get {
+      int ret = (int)PRC_GlobalsPINVOKE.OdPrcObjectIdArray_size(swigCPtr);
+      if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
+
+  /// <summary>A copy of the id at index, owned by the returned wrapper.</summary>
+  public OdPrcObjectId this[int index] {
+    get {
+      OdPrcObjectId ret = new OdPrcObjectId(PRC_GlobalsPINVOKE.OdPrcObjectIdArray_getitemcopy(swigCPtr, index), true);
+      if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    }
+  }
 }
 
 }

@@ -523,6 +523,30 @@ class PRC_GlobalsPINVOKE {
   // [geometry]
 
   // [markup]
+  [DllImport(Lib)] public static extern IntPtr new_OdPrcGraphics();
+  [DllImport(Lib)] public static extern void OdPrcGraphics_setLayerIndex(HandleRef jarg1, uint jarg2);
+  [DllImport(Lib)] public static extern uint OdPrcGraphics_layerIndex(HandleRef jarg1);
+  [DllImport(Lib)] public static extern void OdPrcName_setName(HandleRef jarg1, string jarg2);
+  [DllImport(Lib)] public static extern string OdPrcName_name(HandleRef jarg1);
+  [DllImport(Lib)] public static extern void OdPrcObjectId_assign(HandleRef jarg1, HandleRef jarg2);
+  [DllImport(Lib)] public static extern void OdPrcObjectIdArray_Add(HandleRef jarg1, HandleRef jarg2);
+  [DllImport(Lib)] public static extern uint OdPrcObjectIdArray_size(HandleRef jarg1);
+  [DllImport(Lib)] public static extern IntPtr OdPrcObjectIdArray_getitemcopy(HandleRef jarg1, int jarg2);
+  [DllImport(Lib)] public static extern IntPtr OdPrcMarkupTess_createObject();
+  [DllImport(Lib)] public static extern IntPtr new_OdPrcFontKeysSameFont();
+  [DllImport(Lib)] public static extern void OdPrcFontKeysSameFont_setFontName(HandleRef jarg1, string jarg2);
+  [DllImport(Lib)] public static extern string OdPrcFontKeysSameFont_fontName(HandleRef jarg1);
+  [DllImport(Lib)] public static extern IntPtr new_OdPrcFloatPoint();
+  [DllImport(Lib)] public static extern void OdPrcFloatPoint_x_set(HandleRef jarg1, float jarg2);
+  [DllImport(Lib)] public static extern float OdPrcFloatPoint_x_get(HandleRef jarg1);
+  [DllImport(Lib)] public static extern void OdPrcFloatPoint_y_set(HandleRef jarg1, float jarg2);
+  [DllImport(Lib)] public static extern float OdPrcFloatPoint_y_get(HandleRef jarg1);
+  [DllImport(Lib)] public static extern void OdPrcFloatPoint_z_set(HandleRef jarg1, float jarg2);
+  [DllImport(Lib)] public static extern float OdPrcFloatPoint_z_get(HandleRef jarg1);
+  [DllImport(Lib)] public static extern IntPtr new_OdPrcFloatPointArray();
+  [DllImport(Lib)] public static extern void OdPrcFloatPointArray_Add(HandleRef jarg1, HandleRef jarg2);
+  [DllImport(Lib)] public static extern uint OdPrcFloatPointArray_size(HandleRef jarg1);
+  [DllImport(Lib)] public static extern IntPtr OdPrcFloatPointArray_getitem(HandleRef jarg1, int jarg2);
 
   // [export]
 

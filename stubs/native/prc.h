@@ -13,6 +13,16 @@ struct ObjectId {
   ~ObjectId() { release(obj); }
 };
 
+// An id in PRC data. The filer has no file structure to resolve an id against, so the object
+// it refers to is written in its place (Filer::putObj) and read back as a new object.
+inline void putId(Filer& f, const ObjectId& id) { f.putObj(id.obj); }
+inline ObjectId getId(Filer& f) {
+  RxObject* o = f.getObj();
+  ObjectId id(o);
+  release(o);
+  return id;
+}
+
 struct Name { std::string text; };
 
 // The graphics block of an entity: layer, behaviour bits and line style.
@@ -30,7 +40,7 @@ struct ReferencedBase : Drawable {
 };
 
 // OdPrcBaseWithGraphics: an entity with a graphics block. The style id is written as a mark of
-// whether it is set; what it refers to belongs to the file structure.
+// whether it is set, then, when set, as putId writes it.
 struct BaseWithGraphics : ReferencedBase {
   Graphics graphics;
   void prcOut(Filer& f) override;
