@@ -39,6 +39,19 @@ public class OdPrcTransformation3d : IDisposable {
       }
     }
   }
+
+  // Copies the matrix in; a null matrix raises ArgumentNullException.
+  public void set(OdGeMatrix3d matrix) {
+    PRC_GlobalsPINVOKE.OdPrcTransformation3d_set(swigCPtr, OdGeMatrix3d.getCPtr(matrix));
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  // A copy of the transformation's matrix, owned by the returned wrapper.
+  public OdGeMatrix3d getTransformation() {
+    OdGeMatrix3d ret = new OdGeMatrix3d(PRC_GlobalsPINVOKE.OdPrcTransformation3d_getTransformation(swigCPtr), true);
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
 }
 
 }

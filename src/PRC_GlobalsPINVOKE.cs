@@ -521,6 +521,8 @@ class PRC_GlobalsPINVOKE {
   [DllImport(Lib)] public static extern IntPtr new_PrcMaterialAndColorHelper__SWIG_1(HandleRef jarg1, HandleRef jarg2);
 
   // [geometry]
+  [DllImport(Lib)] public static extern void OdPrcTransformation3d_set(HandleRef jarg1, HandleRef jarg2);
+  [DllImport(Lib)] public static extern IntPtr OdPrcTransformation3d_getTransformation(HandleRef jarg1);
 
   // [markup]
 
