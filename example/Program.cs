@@ -1,6 +1,7 @@
 // A short tour of the binding as a caller uses it: objects made inside a memory transaction,
 // their values set and printed.
 using System;
+using System.Linq;
 using Teigha.Core;
 using Teigha.PRC;
 
@@ -27,6 +28,22 @@ try {
 
   OdPrcExportContext context = OdPrcExportContext.createObject();
   Console.WriteLine($"export context: {context.isA().name()}");
+
+  OdPrcBlend01Surface blend = OdPrcBlend01Surface.createObject(); blend.setCenterCurve(OdPrcEquationCurve3d.createObject());
+  OdPrcCompressedFiler filer = OdPrcCompressedFiler.createObject(); blend.prcOut(filer); OdPrcBlend01Surface copy = OdPrcBlend01Surface.createObject(); copy.prcIn(filer);
+  Console.WriteLine($"blend surface type {copy.prcType()} read back, centre curve {copy.centerCurve().isA().name()}");
+
+  OdPrcMarkup markup = OdPrcMarkup.createObject();
+  Console.WriteLine($"markup {markup.prcType()}: setType(Dimension, Radius) {markup.setType(OdPrcMarkup.MarkupType.kDimension, OdPrcMarkup.MarkupSubType.kDimension_Radius)}, setType(Gdt, 2) {markup.setType(OdPrcMarkup.MarkupType.kGdt, (OdPrcMarkup.MarkupSubType)2)}");
+
+  OdGiDrawable drawable = OdGiDrawable.createObject();
+  Console.WriteLine($"drawableToPRC: {PdfExportGiDrawablePE_Default.createObject().drawableToPRC(drawable, new PDF2PRCExportParams(), context)}, drawables in the context's file: {context.getFile().drawablesCount()}");
+
+  drawable.isSolid = true;
+  Console.WriteLine($"solid exported as PRC: {OdPrcContextForPdfExport_OnlySolidsSingleView.createObject().shouldExportAsPRC(drawable, null, new OdGsClientViewInfo(2), out uint viewport)}, viewport {viewport}");
+
+  OdPdf3DStreamExtractor pdf3d = ((OdPdf3DStreamExtractorModule)OdRxModule.loadModule("OdPdf3DStreamExtractor")).create();
+  Console.WriteLine($"PDF 3D streams of {args.FirstOrDefault() ?? "(no file)"}: {pdf3d.openPdfDocument(args.FirstOrDefault() ?? "", "")}, pages {pdf3d.getPageCount(out _)}");
 } finally {
   manager.StopTransaction(transaction);
 }

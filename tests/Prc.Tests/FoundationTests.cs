@@ -3,6 +3,9 @@ using Teigha.Core;
 using Teigha.PRC;
 using Xunit;
 
+// The memory manager keeps one stack of transactions for the process, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class FoundationTests {
   [Fact]
   public void ControlFlagsQueriesFollowTheirBits() {
