@@ -148,8 +148,6 @@ EXPORT int OdPdf3DStreamExtractor_fill3DStream(H p, int page, int stream, H* out
 
 // ---- the U3D import: its own dictionary holds the input file's path under kU3DPathKey ----
 static const char* const kU3DPathKey = "U3DPath";
-EXPORT H OdRxDictionary_getAt(H p, const char* key);
-RxClass* OdRxDictionary_class();
 
 struct Importer : RxObject {
   RxObject* props = rxCreate(OdRxDictionary_class());

@@ -121,7 +121,6 @@ EXPORT H OdRxObject_isA(H p) { return static_cast<RxObject*>(p)->cls; }
 EXPORT H OdRxObject_queryX(H p, H c) { return rxQueryX(p, c); }
 EXPORT char* OdRxObject_getRealClassName(H p) { return dupStr(static_cast<RxObject*>(p)->cls->name); }
 EXPORT char* OdRxClass_name(H p) { return dupStr(static_cast<RxClass*>(p)->name); }
-EXPORT H OdRxClass_parent(H p) { return static_cast<RxClass*>(p)->parent; }
 
 // ---- Core value types ----
 EXPORT H new_OdGeExtents3d(double x0, double y0, double z0, double x1, double y1, double z1) {
@@ -134,7 +133,6 @@ EXPORT void OdGeExtents3d_point(H p, bool max, double* x, double* y, double* z) 
 }
 
 bool Color::operator<(const Color& o) const { return std::tie(r, g, b) < std::tie(o.r, o.g, o.b); }
-bool Color::operator==(const Color& o) const { return r == o.r && g == o.g && b == o.b; }
 EXPORT H new_OdCmEntityColor(uint8_t r, uint8_t g, uint8_t b) { return new Color{r, g, b}; }
 EXPORT void delete_OdCmEntityColor(H p) { delete static_cast<Color*>(p); }
 EXPORT uint8_t OdCmEntityColor_component(H p, int i) {

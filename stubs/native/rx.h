@@ -130,7 +130,7 @@ struct Filer : RxObject {
 };
 
 // Colour and transparency of the Core stand-in (OdCmEntityColor, OdCmTransparency).
-struct Color { uint8_t r = 0, g = 0, b = 0; bool operator<(const Color& o) const; bool operator==(const Color& o) const; };
+struct Color { uint8_t r = 0, g = 0, b = 0; bool operator<(const Color& o) const; };
 struct Transparency { uint8_t alpha = 255; };
 // OdGeExtents3d of the Core stand-in: a minimum and a maximum point.
 struct Extents { double mn[3] = {0, 0, 0}, mx[3] = {0, 0, 0}; };
@@ -141,3 +141,6 @@ struct Drawable : RxObject {
   bool solid = false;
   virtual int drawableType() const { return kGeometry; }
 };
+// OdRxDictionary of the Core stand-in (rx.cpp): its class, and the object under a key or null.
+RxClass* OdRxDictionary_class();
+EXPORT H OdRxDictionary_getAt(H p, const char* key);

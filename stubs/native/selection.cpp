@@ -97,7 +97,7 @@ EXPORT void OdPrcEntity_Dumper_dump(H, H obj, H listener) {
 
 // ---- GS helpers: each has its own property dictionary ----
 struct LayoutHelper : RxObject {
-  RxObject* props = rxCreate(rxFindClass("OdRxDictionary"));
+  RxObject* props = rxCreate(OdRxDictionary_class());
   ~LayoutHelper() { release(props); }
 };
 RX_CLASS(OdGsPrcLayoutHelper, OdRxObject, LayoutHelper)
