@@ -1,7 +1,8 @@
 // Stand-in for the native PRC library: entity graphics, markups, leaders and the markup
 // tessellation buffers, with the value types they use (names, graphics blocks, id and point
 // arrays, font keys). Values set are the values read back; setType checks a subtype against its
-// markup type's family; prcOut writes ids as putId (prc.h) does. The float overload
+// markup type's family; prcOut writes ids and the tessellation as references (putId in prc.h,
+// Filer::putRef), which read back as the same objects. The float overload
 // setPoints(value, n), to which the binding hands one float by value where a list of coordinates
 // is meant, does the plainest thing: it stores n points whose three coordinates all equal value.
 #include "prc.h"
@@ -79,7 +80,7 @@ EXPORT H OdPrcObjectIdArray_getitemcopy(H p, int i) {
 // ---- markups and leaders ----
 namespace {
 // A markup's type (OdPrcMarkup.MarkupType) with the subtypes of its family, and its leaders and
-// linked items as ids. prcOut writes the graphics, type, subtype, leaders and linked items.
+// linked items as ids. prcOut writes the graphics, type, subtype, leaders, linked items and tessellation.
 struct Markup : BaseWithGraphics {
   int type = 0, subType = 0;
   IdArray leaders, linked;
@@ -93,6 +94,7 @@ struct Markup : BaseWithGraphics {
     f.putU(subType);
     putIds(f, leaders);
     putIds(f, linked);
+    f.putRef(tess);
   }
   void prcIn(Filer& f) override {
     BaseWithGraphics::prcIn(f);
@@ -100,11 +102,13 @@ struct Markup : BaseWithGraphics {
     subType = (int)f.getU();
     getIds(f, leaders);
     getIds(f, linked);
+    setRef(tess, f.getRef());
   }
   void subElements(std::vector<RxObject*>& out) const override { if (tess) out.push_back(tess); }
 };
 
-// A leader: the item it points at and the next leader, as ids. prcOut writes the graphics and both.
+// A leader: the item it points at and the next leader, as ids. prcOut writes the graphics, both
+// and the tessellation.
 struct Leader : BaseWithGraphics {
   ObjectId linked, next;
   RxObject* tess = nullptr;
@@ -115,11 +119,13 @@ struct Leader : BaseWithGraphics {
     BaseWithGraphics::prcOut(f);
     putId(f, linked);
     putId(f, next);
+    f.putRef(tess);
   }
   void prcIn(Filer& f) override {
     BaseWithGraphics::prcIn(f);
     linked = getId(f);
     next = getId(f);
+    setRef(tess, f.getRef());
   }
   void subElements(std::vector<RxObject*>& out) const override { if (tess) out.push_back(tess); }
 };

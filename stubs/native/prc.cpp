@@ -86,14 +86,13 @@ void BaseWithGraphics::prcOut(Filer& f) {
   ReferencedBase::prcOut(f);
   f.putU(graphics.layerIndex);
   f.putU(graphics.behaviour);
-  f.putU(graphics.styleId.obj != nullptr);
-  if (graphics.styleId.obj) putId(f, graphics.styleId);
+  putId(f, graphics.styleId);
 }
 void BaseWithGraphics::prcIn(Filer& f) {
   ReferencedBase::prcIn(f);
   graphics.layerIndex = f.getU();
   graphics.behaviour = (uint16_t)f.getU();
-  graphics.styleId = f.getU() ? getId(f) : ObjectId();
+  graphics.styleId = getId(f);
 }
 
 // The style id is the entity's own (its graphics block's); setting it copies the id in.

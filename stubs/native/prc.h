@@ -13,15 +13,10 @@ struct ObjectId {
   ~ObjectId() { release(obj); }
 };
 
-// An id in PRC data. The filer has no file structure to resolve an id against, so the object
-// it refers to is written in its place (Filer::putObj) and read back as a new object.
-inline void putId(Filer& f, const ObjectId& id) { f.putObj(id.obj); }
-inline ObjectId getId(Filer& f) {
-  RxObject* o = f.getObj();
-  ObjectId id(o);
-  release(o);
-  return id;
-}
+// An id in PRC data: a reference to the object it names (Filer::putRef), read back as an id of
+// the same object; a null id reads back null.
+inline void putId(Filer& f, const ObjectId& id) { f.putRef(id.obj); }
+inline ObjectId getId(Filer& f) { return ObjectId(f.getRef()); }
 
 struct Name { std::string text; };
 
@@ -42,8 +37,8 @@ struct ReferencedBase : Drawable {
   void prcIn(Filer& f) override { name.text = f.getS(); }
 };
 
-// OdPrcBaseWithGraphics: an entity with a graphics block. The style id is written as a mark of
-// whether it is set, then, when set, as putId writes it.
+// OdPrcBaseWithGraphics: an entity with a graphics block; prcOut writes the name, layer,
+// behaviour bits and style id.
 struct BaseWithGraphics : ReferencedBase {
   Graphics graphics;
   void prcOut(Filer& f) override;

@@ -108,6 +108,19 @@ RxObject* Filer::getObj() {
   try { o->prcIn(*this); } catch (...) { release(o); throw; }
   return o;
 }
+void Filer::putRef(RxObject* o) {
+  size_t i = 0;
+  if (o) {
+    i = std::find(refs.begin(), refs.end(), o) - refs.begin() + 1;
+    if (i > refs.size()) refs.push_back(addRef(o));
+  }
+  items.push_back("r" + std::to_string(i));
+}
+RxObject* Filer::getRef() {
+  size_t i = std::stoul(next('r'));
+  if (i > refs.size()) fail(kErrGeneral, "PRC data refers to an object that the filer does not hold");
+  return i ? refs[i - 1] : nullptr;
+}
 void Filer::readTyped(RxObject& o) {
   uint32_t type = getU();
   if (type != o.prcType())

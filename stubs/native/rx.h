@@ -4,6 +4,7 @@
 #pragma once
 #include <cstdint>
 #include <cstdlib>
+#include <algorithm>
 #include <cstring>
 #include <map>
 #include <string>
@@ -113,6 +114,8 @@ template <class T> RxObject* (*rxMaker())() {
 struct Filer : RxObject {
   std::vector<std::string> items;  // each value as text, behind a one-letter kind tag
   size_t pos = 0;
+  std::vector<RxObject*> refs;  // the objects that the references written to it name, each held
+  ~Filer() { for (RxObject* o : refs) release(o); }
   void putU(uint32_t v) { items.push_back("u" + std::to_string(v)); }
   void putD(double v);
   void putS(const std::string& v) { items.push_back("s" + v); }
@@ -123,6 +126,10 @@ struct Filer : RxObject {
   void putObj(RxObject* o);
   // Reads what putObj wrote: a new object with one reference, or null for the mark.
   RxObject* getObj();
+  // Writes a reference to an object: its position in refs, from 1 (added the first time), or 0 for none.
+  void putRef(RxObject* o);
+  // Reads what putRef wrote: the object it names, without a reference, or null.
+  RxObject* getRef();
   // Writes the object's prcType and values; reads them back, failing on another class's data.
   void writeTyped(RxObject& o) { putU(o.prcType()); o.prcOut(*this); }
   void readTyped(RxObject& o);

@@ -99,6 +99,15 @@ public class ExportTests {
       Assert.Equal(new byte[] { 10, 20, 30 }, new[] { rgb.red(), rgb.green(), rgb.blue() });
       Assert.True(entity.getMaterial().isNull());
 
+      using (OdPrcBaseWithGraphics read = OdPrcBaseWithGraphics.createObject())
+      using (OdPrcCompressedFiler filer = OdPrcCompressedFiler.createObject())
+      using (OdCmEntityColor readRgb = new OdCmEntityColor(1, 2, 3)) {
+        entity.prcOut(filer);
+        read.prcIn(filer);
+        Assert.True(read.getTrueColor(readRgb));
+        Assert.Equal(new byte[] { 10, 20, 30 }, new[] { readRgb.red(), readRgb.green(), readRgb.blue() });
+      }
+
       entity.setstyleId(ctx.getLineStyleID(mat, fs));
       Assert.Equal(materialId, entity.getMaterial());
     }

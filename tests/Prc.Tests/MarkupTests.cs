@@ -47,7 +47,7 @@ public class MarkupTests {
       Assert.Equal(7u, copy.layerIndex());
       Assert.Equal(0xFFFF, copy.behaviourBitField());
       Assert.Equal("bracket", copy.name().name());
-      Assert.False(copy.styleId().isNull());
+      Assert.True(copy.styleId().Equals(styleId));
     }
   }
 
@@ -85,8 +85,10 @@ public class MarkupTests {
     using (OdPrcObjectId itemId = fs.addObject(item))
     using (OdPrcMarkupTess tess = OdPrcMarkupTess.createObject())
     using (OdPrcMarkup m = OdPrcMarkup.createObject())
+    using (OdPrcObjectId markupId = fs.addObject(m))
     using (OdPrcMarkup copy = OdPrcMarkup.createObject()) {
       Assert.Equal(502u, m.prcType());
+      l1.linkedItem().assign(markupId);  // the leader links back to its markup
       m.setType(MT.kDimension, MST.kDimension_Radius);
       m.leader().Add(id1);
       m.vb_leader().Add(id2);
@@ -102,8 +104,11 @@ public class MarkupTests {
       Assert.Equal(MT.kDimension, copy.type());
       Assert.Equal(MST.kDimension_Radius, copy.subType());
       Assert.Equal(2, copy.leader().Count);
+      using (OdPrcObjectId first = copy.leader()[0]) Assert.True(first.Equals(id1));
+      using (OdPrcObjectId read = copy.leader()[1]) Assert.True(read.Equals(id2));
       Assert.Equal(1, copy.linkedItem().Count);
-      using (OdPrcObjectId read = copy.leader()[1]) Assert.False(read.isNull());
+      using (OdPrcObjectId read = copy.linkedItem()[0]) Assert.True(read.Equals(itemId));
+      Assert.Equal(Handle(tess), Handle(copy.tessellation()));
     }
   }
 
@@ -127,8 +132,9 @@ public class MarkupTests {
       Assert.Equal(Handle(tess), Handle(leader.tessellation()));
 
       RoundTrip(leader, copy);
-      Assert.False(copy.linkedItem().isNull());
-      Assert.False(copy.nextLeader().isNull());
+      Assert.True(copy.linkedItem().Equals(targetId));
+      Assert.True(copy.nextLeader().Equals(nextId));
+      Assert.Equal(Handle(tess), Handle(copy.tessellation()));
     }
   }
 

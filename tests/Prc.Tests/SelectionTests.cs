@@ -60,8 +60,8 @@ public class SelectionTests {
       Assert.Equal(OdRxObject.getCPtr(style).Handle, OdRxObject.getCPtr(held.item(1)).Handle);
 
       OdPrcListener entityLines = OdPrcListener.createObject();
-      dumper.dump(entity, entityLines);  // name, layer, behaviour, style mark, then the style's own values
-      Assert.Equal("\n0\n0\n1\nOdPrcBaseWithGraphics\n\n0\n0\n0\n", entityLines.received());
+      dumper.dump(entity, entityLines);  // name, layer, behaviour, then the style id as a reference
+      Assert.Equal("\n0\n0\n1\n", entityLines.received());
       OdPrcListener fsLines = OdPrcListener.createObject();
       dumper.dump(fs, fsLines);
       Assert.Equal("OdPrcBaseWithGraphics\nOdPrcBaseWithGraphics\n", fsLines.received());
