@@ -2,6 +2,7 @@
 // class registry, reference counts, casts, the error callback, the filer, and the Core value
 // types (extents, colour, transparency, matrix, drawable, dictionary).
 #include "rx.h"
+#include <algorithm>
 #include <cstdio>
 #include <tuple>
 
