@@ -421,9 +421,8 @@ public class OdPrcEquationCurve3dPtrArray : global::System.IDisposable, global::
   /// <returns>Returns a new range.</returns>
   public OdPrcEquationCurve3dPtrArray GetRange(int index, int count) {
     global::System.IntPtr cPtr = PRC_GlobalsPINVOKE.OdPrcEquationCurve3dPtrArray_GetRange(swigCPtr, index, count);
-    // The result does not own the native range and is not registered with a transaction, so
-    // disposing it never deletes that array.
-    OdPrcEquationCurve3dPtrArray ret = (cPtr == global::System.IntPtr.Zero) ? null : new OdPrcEquationCurve3dPtrArray(cPtr, false);
+    // The result owns its native range whether or not a transaction is active.
+    OdPrcEquationCurve3dPtrArray ret = (cPtr == global::System.IntPtr.Zero) ? null : new OdPrcEquationCurve3dPtrArray(cPtr, true);
     if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

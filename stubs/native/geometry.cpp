@@ -3,7 +3,6 @@
 // filer in a fixed order; it evaluates no geometry (a blend surface computes no points).
 #include "prc.h"
 #include <algorithm>
-#include <list>
 
 // The objects a class holds, in a fixed order: each slot keeps a reference; prcOut writes each
 // (or the mark for none), prcIn reads them back, subElements lists the ones that are set.
@@ -200,9 +199,6 @@ EXPORT H OdPrcCoordinateSystem_axisSet__SWIG_0(H p) { return &as<CoordinateSyste
 struct CurveArray {
   std::vector<RxObject*> items;
   size_t cap = 0;  // the capacity as List<T> keeps it (grown to 4, then doubled; set exactly)
-  // The arrays GetRange hands out: their wrappers do not own them, so they are this array's own
-  // storage and live as long as it does.
-  std::list<CurveArray> ranges;
   CurveArray() {}
   CurveArray(const CurveArray& o) : items(o.items), cap(o.items.size()) { for (RxObject* x : items) addRef(x); }
   CurveArray& operator=(const CurveArray&) = delete;
@@ -269,10 +265,10 @@ EXPORT void OdPrcEquationCurve3dPtrArray_AddRange(H p, H v) {
 }
 EXPORT H OdPrcEquationCurve3dPtrArray_GetRange(H p, int i, int n) {
   if (!inRange(p, i, n)) return nullptr;
-  CurveArray& r = arr(p)->ranges.emplace_back();
-  r.insert(0, arr(p)->slice(i, n));
-  r.cap = n;
-  return &r;
+  CurveArray* r = new CurveArray();
+  r->insert(0, arr(p)->slice(i, n));
+  r->cap = n;
+  return r;
 }
 EXPORT void OdPrcEquationCurve3dPtrArray_SetRange(H p, int i, H v) {
   if (!v) { raise(kErrArgumentNull, "values"); return; }

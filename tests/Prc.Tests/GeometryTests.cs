@@ -146,6 +146,9 @@ public class GeometryTests {
       a.Clear(); l.Clear();
       Same(l, a);
     }
+    OdPrcEquationCurve3dPtrArray range;
+    using (var a = new OdPrcEquationCurve3dPtrArray(c)) range = a.GetRange(1, 2);
+    using (range) Same(c.GetRange(1, 2), range);
     c.ForEach(x => x.Dispose());
   }
 
