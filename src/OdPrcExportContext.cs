@@ -115,7 +115,9 @@ public class OdPrcExportContext : OdRxObject {
   public OdPrcFile getFile() {
     // The file wrapper is created without ownership, so disposing it never deletes the native
     // file.
-    return new OdPrcFile(PRC_GlobalsPINVOKE.OdPrcExportContext_getFile__SWIG_0(swigCPtr), false);
+    OdPrcFile ret = new OdPrcFile(PRC_GlobalsPINVOKE.OdPrcExportContext_getFile__SWIG_0(swigCPtr), false);
+    if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
   } 
 
   /// <exclude/>

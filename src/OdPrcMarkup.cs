@@ -220,6 +220,7 @@ public class OdPrcMarkup : OdPrcBaseWithGraphics {
   /// </summary>
   public OdPrcBaseTessData tessellation() {
     OdPrcBaseTessData ret = (OdPrcBaseTessData)Helpers.odrxCreateObjectInternal(PRC_GlobalsPINVOKE.OdPrcMarkup_tessellation__SWIG_0(swigCPtr), false);
+  	if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 

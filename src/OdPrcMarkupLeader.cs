@@ -135,6 +135,7 @@ public class OdPrcMarkupLeader : OdPrcBaseWithGraphics {
   /// </summary>
   public OdPrcBaseTessData tessellation() {
     OdPrcBaseTessData ret = (OdPrcBaseTessData)Helpers.odrxCreateObjectInternal(PRC_GlobalsPINVOKE.OdPrcMarkupLeader_tessellation__SWIG_0(swigCPtr), false);
+  	if (PRC_GlobalsPINVOKE.SWIGPendingException.Pending) throw PRC_GlobalsPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
