@@ -34,7 +34,7 @@ try {
   Console.WriteLine($"blend surface type {copy.prcType()} read back, centre curve {copy.centerCurve().isA().name()}");
 
   OdPrcMarkup markup = OdPrcMarkup.createObject();
-  Console.WriteLine($"markup {markup.prcType()}: setType(Dimension, Radius) {markup.setType(OdPrcMarkup.MarkupType.kDimension, OdPrcMarkup.MarkupSubType.kDimension_Radius)}, setType(Gdt, 2) {markup.setType(OdPrcMarkup.MarkupType.kGdt, (OdPrcMarkup.MarkupSubType)2)}");
+  Console.WriteLine($"markup {markup.prcType()}: setType(Dimension, Radius) {markup.setType(OdPrcMarkup.MarkupType.kDimension, OdPrcMarkup.MarkupSubType.kDimension_Radius)}, setType(Gdt, Gdt_EnumMax) {markup.setType(OdPrcMarkup.MarkupType.kGdt, OdPrcMarkup.MarkupSubType.kGdt_EnumMax)}");
 
   OdGiDrawable drawable = OdGiDrawable.createObject();
   Console.WriteLine($"drawableToPRC: {PdfExportGiDrawablePE_Default.createObject().drawableToPRC(drawable, new PDF2PRCExportParams(), context)}, drawables in the context's file: {context.getFile().drawablesCount()}");
